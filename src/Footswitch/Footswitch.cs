@@ -251,6 +251,9 @@ namespace Footswitch
             cboValue.DataSource = MyConst.MyBindTo_MIDI_PatchNames_0_Txt.Clone();
             cboValue.DisplayMember = "Txt";
             cboValue.ValueMember = "Id";
+            cboProgramm.DataSource = MyConst.MyBindTo_MIDI_PatchNames_0_Txt.Clone();
+            cboProgramm.DisplayMember = "Txt";
+            cboProgramm.ValueMember = "Id";
             // CboValue2
             cboValue2.DataSource = MyConst.MyBindTo_MIDI_Value2_Txt.Clone();
             cboValue2.DisplayMember = "Txt";
@@ -1546,7 +1549,8 @@ namespace Footswitch
 
         /// <summary>
         /// Pushes a renamed profile into cboDefault and the tray menu. Both hold one entry per
-        /// profile at the same index as the binding source.
+        /// profile at the same index as the binding source, but while a profile is being added
+        /// the tray menu is still one short until it is rebuilt.
         /// </summary>
         private void layoutArrayButtonbindingSource_CurrentItemChanged(object sender, EventArgs e)
         {
@@ -1559,7 +1563,7 @@ namespace Footswitch
                 cboDefault.Items[Bsc.Position] = Cur.NameProfile;
             }
 
-            if (MenuProfile_forTray.Items.Count > 0)
+            if (MenuProfile_forTray.Items.Count > Bsc.Position)
             {
                 if (MenuProfile_forTray.Items[Bsc.Position].Text != Cur.NameProfile)
                 {

@@ -13,6 +13,7 @@ namespace Footswitch
     static class Midi
 
         {
+        public const UInt32 MMSYSERR_NOERROR = 0;
 
         /// <summary>
         /// Maps a manufacturer ID and product ID pair to display names. Both outputs start empty,

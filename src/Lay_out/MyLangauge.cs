@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using Utilitaires;
 using Microsoft.Win32;
-using Common;
 
 namespace Lay_out
 {

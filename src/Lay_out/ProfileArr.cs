@@ -8,7 +8,6 @@ using System.IO;
 using Utilitaires;
 using Microsoft.Win32;
 using System.ComponentModel;
-using Common;
 
 namespace Lay_out
 {

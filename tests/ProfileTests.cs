@@ -1,0 +1,137 @@
+using System;
+using System.ComponentModel;
+using System.IO;
+using System.Linq;
+using Lay_out;
+using MyConstanted.Constanted;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Footswitch.Tests
+{
+    public class ProfileTests : IDisposable
+    {
+        private static ProfileArr TwoProfiles()
+        {
+            ProfileArr Arr = new ProfileArr();
+            LayoutArrayButton First = new LayoutArrayButton();
+            First.NameProfile = "Песни";
+            First.EnableProfile = false;
+            First.MidiPort = "MIDI Mapper";
+            LayoutBind Key = Profiles.Key(VirtualKeys.VK_F5, true);
+            Key.KeyPrs_Ctrlval = true;
+            Key.KeyPrs_Altval = true;
+            Key.Comment = "Запись";
+            Profiles.Button(First, 0, true, "notepad.exe", Key, Profiles.Delay(1500));
+            LayoutBind Click = Profiles.Click("0x00140010");
+            Click.CAPTION_chkBox = true;
+            Click.MouseBtn_WindowCaption = "Untitled";
+            Click.CLASS_chkBox = true;
+            Click.MouseBtn_WindowClass = "Edit";
+            Click.EnableBind = false;
+            Profiles.Button(First, 3, false, "xev", Click);
+            Arr.Add(First);
+
+            LayoutArrayButton Second = new LayoutArrayButton();
+            Second.NameProfile = "Stage";
+            Second.CloneApp = true;
+            Second.NumberChange = 9;
+            Second.MidiPort = "Stand-in MIDI Out";
+            LayoutBind Program = Profiles.Midi(MIDI_CommandNames.MIDI_ProgChan, 12, 0, MyConst.Decrement);
+            Program.MidiMes_Invers_1 = true;
+            Profiles.Button(Second, 1, false, "Reaper.exe",
+                Profiles.Midi(MIDI_CommandNames.MIDI_KEYON, 60, 100, MyConst.Off),
+                Profiles.Midi(MIDI_CommandNames.MIDI_CtrlChan, 7, 0, 127), Program);
+            Profiles.Button(Second, 2, false, "obs", Profiles.Midi(MIDI_CommandNames.MIDI_KEYOFF, 61, 5, MyConst.Increment));
+            Arr.Add(Second);
+
+            Arr.Default_Profil = 1;
+            Arr.Active_Profil = 1;
+            Arr.AutoSwitch = true;
+            return Arr;
+        }
+
+        private static string Describe(ProfileArr Arr)
+        {
+            return Profiles.Describe(Arr.ProfArr) + Arr.Default_Profil + " " + Arr.Active_Profil + " " + Arr.AutoSwitch;
+        }
+
+        [Fact]
+        public void SavedProfilesComeBackWithEveryField()
+        {
+            string[] Result = ProgramRun.Run(Form =>
+            {
+                ProfileArr Saved = TwoProfiles();
+                Saved.Save();
+                ProfileArr Loaded = new ProfileArr();
+                Loaded.Load();
+                return Describe(Saved) + "\n=\n" + Describe(Loaded);
+            }).Split(new[] { "\n=\n" }, StringSplitOptions.None);
+
+            Assert.Equal(2, Result.Length);
+            Assert.Contains("Запись", Result[0]);
+            Assert.Equal(Result[0], Result[1]);
+        }
+
+        [Fact]
+        public void ExportedProfilesImportAsTheyWere()
+        {
+            string[] Result = ProgramRun.Run(Form =>
+            {
+                ProfileArr Saved = TwoProfiles();
+                string File = Path.GetTempFileName();
+                Saved.Export(File);
+                BindingList<LayoutArrayButton> Imported = Saved.Import(File);
+                System.IO.File.Delete(File);
+                return Profiles.Describe(Saved.ProfArr) + "\n=\n" + Profiles.Describe(Imported);
+            }).Split(new[] { "\n=\n" }, StringSplitOptions.None);
+
+            Assert.Equal(2, Result.Length);
+            Assert.Equal(Result[0], Result[1]);
+        }
+
+        [Fact]
+        public void ListRulesKeepNamesAndDefaultInStep()
+        {
+            ProfileArr Arr = new ProfileArr();
+            foreach (string Name in new[] { "A", "B", "C" })
+            {
+                LayoutArrayButton Profile = new LayoutArrayButton();
+                Profile.NameProfile = Name;
+                Arr.Add(Profile);
+            }
+            Func<string> Names = () => string.Join("", Arr.ProfArr.Select(p => p.NameProfile)) + "/" + string.Join("", Arr._DefProfile.Cast<string>());
+
+            Arr.Default_Profil = 2;
+            Assert.Equal(1, Arr.Up(2));
+            Assert.Equal("ACB/ACB", Names());
+            Assert.Equal(1, Arr.Default_Profil);
+
+            Assert.Equal(1, Arr.Down(0));
+            Assert.Equal("CAB/CAB", Names());
+            Assert.Equal(0, Arr.Default_Profil);
+
+            Assert.Equal(-1, Arr.Up(0));
+            Assert.Equal(2, Arr.Down(2));
+            Assert.Equal("CAB/CAB", Names());
+
+            LayoutArrayButton D = new LayoutArrayButton();
+            D.NameProfile = "D";
+            Assert.Equal(0, Arr.Ins(0, D));
+            Assert.Equal("DCAB/DCAB", Names());
+            Assert.Equal(1, Arr.Default_Profil);
+            Assert.Equal(-1, Arr.Ins(4, D));
+
+            Assert.Equal(0, Arr.Del(1));
+            Assert.Equal("DAB/DAB", Names());
+            Assert.Equal(-1, Arr.Default_Profil);
+            Assert.Equal(-1, Arr.Del(3));
+        }
+
+        public void Dispose()
+        {
+            ProgramRun.Clean();
+        }
+    }
+}
