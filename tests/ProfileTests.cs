@@ -75,6 +75,29 @@ namespace Footswitch.Tests
         }
 
         [Fact]
+        public void TheWindowLoadsEachProfileWithItsOwnMidiPort()
+        {
+            string Ports = ProgramRun.Run(Form =>
+            {
+                ProfileArr Saved = new ProfileArr();
+                foreach (string Port in new[] { "Stand-in MIDI Out", "MIDI Mapper" })
+                {
+                    LayoutArrayButton Profile = new LayoutArrayButton();
+                    Profile.MidiPort = Port;
+                    Profile.EnableProfile = Saved.ProfArr.Count == 0;
+                    Saved.Add(Profile);
+                }
+                Saved.Active_Profil = 0;
+                Saved.Save();
+                ProgramRun.Call(Form, "LoadProfile");
+                ProfileArr Loaded = (ProfileArr)ProgramRun.Field(Form, "MyProfileArr");
+                return string.Join("|", Loaded.ProfArr.Select(p => p.MidiPort));
+            });
+
+            Assert.Equal("Stand-in MIDI Out|MIDI Mapper", Ports);
+        }
+
+        [Fact]
         public void ExportedProfilesImportAsTheyWere()
         {
             string[] Result = ProgramRun.Run(Form =>

@@ -325,13 +325,13 @@ namespace Footswitch
             {
                 if (((BaseLst)cbo_MidiPort.Items[i]).Txt == MidiPort)
                 {
-                    ((LayoutArrayButton)layoutArrayButtonbindingSource.Current).MidiPort = ((BaseLst)cbo_MidiPort.Items[i]).Txt;
+                    ((LayoutArrayButton)MyLayoutArrayButton).MidiPort = ((BaseLst)cbo_MidiPort.Items[i]).Txt;
                     return;
                 }
             }
             try
             {
-                ((LayoutArrayButton)layoutArrayButtonbindingSource.Current).MidiPort = ((BaseLst)cbo_MidiPort.Items[0]).Txt;
+                ((LayoutArrayButton)MyLayoutArrayButton).MidiPort = ((BaseLst)cbo_MidiPort.Items[0]).Txt;
             }
             catch (Exception)
             {
@@ -341,12 +341,14 @@ namespace Footswitch
 
 
         /// <summary>
-        /// Keeps the MIDI tab in step when the profile's port or channel changes from code.
+        /// Keeps the MIDI tab in step when the shown profile's port or channel changes from code;
+        /// another profile's change must not move the combos, which write to the shown one.
         /// NumberChange is used directly as a combo index, so channel n must be item n.
         /// </summary>
         private void MyLayoutArrayButton_PropertyChanged(object sender, string str)
         {
             LayoutArrayButton Cur = (LayoutArrayButton)sender;
+            if (Cur != layoutArrayButtonbindingSource.Current) return;
 
             switch (str)
             {
