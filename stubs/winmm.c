@@ -26,7 +26,7 @@ typedef struct {                   /* MIDIOUTCAPSA, 52 bytes */
 } MIDIOUTCAPS;
 
 static const MIDIOUTCAPS mapper_caps = { 1, 1, 0x0100, "MIDI Mapper",       5, 0,  0,  0xFFFF, 0 };
-static const MIDIOUTCAPS synth_caps  = { 1, 2, 0x0100, "Stand-in MIDI Out", 7, 32, 32, 0xFFFF, 0 };
+static const MIDIOUTCAPS synth_caps  = { 1, 27, 0x0100, "Stand-in MIDI Out", 7, 32, 32, 0xFFFF, 0 };
 
 static const MIDIOUTCAPS *caps_of(int id)
 {

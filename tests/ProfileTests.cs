@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using Lay_out;
 using MyConstanted.Constanted;
 using Xunit;
@@ -75,7 +76,7 @@ namespace Footswitch.Tests
         }
 
         [Fact]
-        public void TheWindowLoadsEachProfileWithItsOwnMidiPort()
+        public void TheWindowLoadsEachProfileWithItsOwnMidiPortAndTheDefault()
         {
             string Ports = ProgramRun.Run(Form =>
             {
@@ -88,13 +89,14 @@ namespace Footswitch.Tests
                     Saved.Add(Profile);
                 }
                 Saved.Active_Profil = 0;
+                Saved.Default_Profil = 1;
                 Saved.Save();
                 ProgramRun.Call(Form, "LoadProfile");
                 ProfileArr Loaded = (ProfileArr)ProgramRun.Field(Form, "MyProfileArr");
-                return string.Join("|", Loaded.ProfArr.Select(p => p.MidiPort));
+                return string.Join("|", Loaded.ProfArr.Select(p => p.MidiPort)) + "|" + ((ComboBox)ProgramRun.Field(Form, "cboDefault")).SelectedIndex;
             });
 
-            Assert.Equal("Stand-in MIDI Out|MIDI Mapper", Ports);
+            Assert.Equal("Stand-in MIDI Out|MIDI Mapper|1", Ports);
         }
 
         [Fact]

@@ -598,8 +598,12 @@ namespace Footswitch
         }
 
 
+        /// <summary>
+        /// Shows the default profile in cboDefault.
+        /// </summary>
         private void MyProfileArr_DefProfEvent(int? i)
         {
+            if (i < cboDefault.Items.Count) cboDefault.SelectedIndex = i.Value;
         }
 
         /// <summary>
