@@ -183,6 +183,32 @@ namespace Footswitch.Tests
         }
 
         [Fact]
+        public void AutoSwitchTakesTheProfileThatListsTheProgramInFront()
+        {
+            int Before = Count(Desk.Xev_Output, "keysym 0x42, B");
+            string Active = ProgramRun.Run(Form =>
+            {
+                ProfileArr Saved = new ProfileArr();
+                foreach (string App in new[] { "gedit", "xev" })
+                {
+                    LayoutArrayButton Profile = new LayoutArrayButton();
+                    Profiles.Button(Profile, 0, false, App, Profiles.Key(VirtualKeys.VK_B, true));
+                    Saved.Add(Profile);
+                }
+                Saved.Active_Profil = 0;
+                Saved.AutoSwitch = true;
+                Saved.Save();
+                ProgramRun.Call(Form, "LoadProfile");
+                ProgramRun.Call(Form, "ProbEventMsg", MyConst.FootKeyPressStr[0]);
+                return ((ProfileArr)ProgramRun.Field(Form, "MyProfileArr")).Active_Profil.ToString();
+            });
+
+            Assert.Equal("1", Active);
+            PedalFixture.Wait(() => Count(Desk.Xev_Output, "keysym 0x42, B") > Before);
+            Assert.Equal(Before + 2, Count(Desk.Xev_Output, "keysym 0x42, B"));
+        }
+
+        [Fact]
         public void ResetSendsAllNotesOff()
         {
             string Midi = ProgramRun.Run(Form => ProgramRun.NativeStderr(() => ProgramRun.Call(Form, "ResetMidiBtn_Click", null, EventArgs.Empty)));
