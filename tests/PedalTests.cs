@@ -137,6 +137,7 @@ namespace Footswitch.Tests
         [Fact]
         public void PedalRunsTheButtonsBindsInTheProgramInFront()
         {
+            PedalFixture.Wait(() => Desk.Xev_Output.Contains("(16,20)"));
             Assert.Contains("keysym 0x41, A", Desk.Xev_Output);
             Assert.Contains("ButtonPress event", Desk.Xev_Output);
             Assert.Contains("(16,20)", Desk.Xev_Output);

@@ -73,9 +73,14 @@ namespace Lay_out
             MyBindTo_Txt.Add(new BaseLst("Delay", BIND_TO.BIND_TO_DELAY));
             MyBindTo_Txt.Add(new BaseLst("MIDI", BIND_TO.BIND_TO_MIDI));
 
+            // Names of the keys before the digits, in VirtualKeys order; the others are named by
+            // their code: "0", "A", "F1".
+            string[] KeyNames = { "Backspace", "Tab", "Enter", "Esc", "Space", "Page Up", "Page Down", "End", "Home",
+                "Left", "Up", "Right", "Down", "Insert", "Delete" };
             foreach (VirtualKeys key in Enum.GetValues(typeof(VirtualKeys)))
             {
-                MyBindTo_KeyCode_Txt.Add(new BaseLst(key.ToString().Substring(3), key));
+                int i = MyBindTo_KeyCode_Txt.Count;
+                MyBindTo_KeyCode_Txt.Add(new BaseLst(i < KeyNames.Length ? KeyNames[i] : key.ToString().Substring(3), key));
             }
 
             MyBindTo_MIDI_CommandNames_Txt.Add(new BaseLst("None", MIDI_CommandNames.MIDI_Null));
