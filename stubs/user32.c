@@ -154,19 +154,22 @@ static void hotkey_pressed(XKeyEvent *key)
     x_ok();
 }
 
-/* A destroyed window's hotkeys go with it, so its keys are free again. */
-static void drop_window(Window hwnd)
+/* Releases the window's hotkey with that id, or all its hotkeys when any_id is set: a
+ * destroyed window's hotkeys go with it, so its keys are free again. */
+static int drop(Window hwnd, int any_id, unsigned short id)
 {
-    int i = 0;
+    int i = 0, found = 0;
 
     while (i < n_hotkeys)
-        if (hotkeys[i].hwnd == hwnd) {
+        if (hotkeys[i].hwnd == hwnd && (any_id || hotkeys[i].id == id)) {
             grab(hotkeys[i].code, hotkeys[i].mods, 0);
             hotkeys[i] = hotkeys[--n_hotkeys];
+            found = 1;
         } else {
             i++;
         }
     x_ok();
+    return found;
 }
 
 static void *watch(void *unused)
@@ -180,7 +183,7 @@ static void *watch(void *unused)
             if (ev.type == KeyPress)
                 hotkey_pressed(&ev.xkey);
             else if (ev.type == DestroyNotify)
-                drop_window(ev.xdestroywindow.window);
+                drop(ev.xdestroywindow.window, 1, 0);
         }
         end();
         usleep(10000);
@@ -221,21 +224,10 @@ BOOL RegisterHotKey(Window hWnd, short id, int fsModifiers, int vlc)
 
 int UnregisterHotKey(Window hwnd, int id)
 {
-    int i = 0, found = 0;
+    int found = 0;
 
-    if (!begin()) {
-        end();
-        return 0;
-    }
-    while (i < n_hotkeys)
-        if (hotkeys[i].hwnd == hwnd && hotkeys[i].id == (unsigned short)id) {
-            grab(hotkeys[i].code, hotkeys[i].mods, 0);
-            hotkeys[i] = hotkeys[--n_hotkeys];
-            found = 1;
-        } else {
-            i++;
-        }
-    x_ok();
+    if (begin())
+        found = drop(hwnd, 0, (unsigned short)id);
     end();
     return found;
 }

@@ -64,11 +64,7 @@ namespace Utilitaires
 
         public void DeleteSubKeyTree()
         {
-            using (RegistryKey sk = _BaseRegistryKey.OpenSubKey(_SubKey))
-            {
-                if (sk == null) return;
-            }
-            _BaseRegistryKey.DeleteSubKeyTree(_SubKey);
+            _BaseRegistryKey.DeleteSubKeyTree(_SubKey, false);
         }
 
         /// <summary>
