@@ -117,6 +117,24 @@ namespace Footswitch.Tests
         }
 
         [Fact]
+        public void UpOnTheLastProfileSwapsItInTheWindow()
+        {
+            string Shown = ProgramRun.Run(Form =>
+            {
+                ProgramRun.Call(Form, "Profilbox_btnAdd_Click", Form, EventArgs.Empty);
+                ComboBox Default = (ComboBox)ProgramRun.Field(Form, "cboDefault");
+                Default.SelectedIndex = 0;
+                ProgramRun.Call(Form, "Profilbox_btnUp_Click", Form, EventArgs.Empty);
+                ProfileArr Arr = (ProfileArr)ProgramRun.Field(Form, "MyProfileArr");
+                ContextMenuStrip Tray = (ContextMenuStrip)ProgramRun.Field(Form, "MenuProfile_forTray");
+                return string.Join("|", Arr.ProfArr.Select(p => p.NameProfile)) + "/" + string.Join("|", Default.Items.Cast<string>())
+                    + "/" + string.Join("|", Tray.Items.Cast<ToolStripItem>().Select(t => t.Text)) + "/" + Arr.Default_Profil + Default.SelectedIndex;
+            });
+
+            Assert.Equal("New profile|Seed/New profile|Seed/New profile|Seed/11", Shown);
+        }
+
+        [Fact]
         public void ListRulesKeepNamesAndDefaultInStep()
         {
             ProfileArr Arr = new ProfileArr();
