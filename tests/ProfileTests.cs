@@ -135,6 +135,19 @@ namespace Footswitch.Tests
         }
 
         [Fact]
+        public void DeletingTheOnlyProfileLeavesAnEmptyList()
+        {
+            string Left = ProgramRun.Run(Form =>
+            {
+                ProfileArr Arr = (ProfileArr)ProgramRun.Field(Form, "MyProfileArr");
+                Arr.Del(Arr.Active_Profil.Value);
+                return Arr.ProfArr.Count.ToString();
+            });
+
+            Assert.Equal("0", Left);
+        }
+
+        [Fact]
         public void ListRulesKeepNamesAndDefaultInStep()
         {
             ProfileArr Arr = new ProfileArr();

@@ -1556,14 +1556,15 @@ namespace Footswitch
         /// <summary>
         /// Pushes a renamed profile into cboDefault and the tray menu. Both hold one entry per
         /// profile at the same index as the binding source, but while a profile is being added
-        /// the tray menu is still one short until it is rebuilt, and while one is moved up the
-        /// list is for a moment one longer than both.
+        /// the tray menu is still one short until it is rebuilt, while one is moved up the
+        /// list is for a moment one longer than both, and once the last one is deleted the list
+        /// is empty with no current profile.
         /// </summary>
         private void layoutArrayButtonbindingSource_CurrentItemChanged(object sender, EventArgs e)
         {
             BindingSource Bsc = (BindingSource)sender;
             LayoutArrayButton Cur = (LayoutArrayButton)Bsc.Current;
-            if (cboDefault.Items.Count <= Bsc.Position) return;
+            if (Cur == null || cboDefault.Items.Count <= Bsc.Position) return;
 
             if ((string)cboDefault.Items[Bsc.Position] != Cur.NameProfile)
             {
