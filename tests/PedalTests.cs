@@ -210,6 +210,13 @@ namespace Footswitch.Tests
         }
 
         [Fact]
+        public void ASecondStartSaysThePedalKeysAreTaken()
+        {
+            Assert.Equal("", ProgramRun.Run(Form => ""));
+            Assert.Equal(4, ProgramRun.Boxes.Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries).Length);
+        }
+
+        [Fact]
         public void ResetSendsAllNotesOff()
         {
             string Midi = ProgramRun.Run(Form => ProgramRun.NativeStderr(() => ProgramRun.Call(Form, "ResetMidiBtn_Click", null, EventArgs.Empty)));

@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Lay_out;
+using Utilitaires;
 using MyConstanted.Constanted;
 using Xunit;
 
@@ -93,10 +94,12 @@ namespace Footswitch.Tests
                 Saved.Save();
                 ProgramRun.Call(Form, "LoadProfile");
                 ProfileArr Loaded = (ProfileArr)ProgramRun.Field(Form, "MyProfileArr");
-                return string.Join("|", Loaded.ProfArr.Select(p => p.MidiPort)) + "|" + ((ComboBox)ProgramRun.Field(Form, "cboDefault")).SelectedIndex;
+                ListBox Info = (ListBox)ProgramRun.Field(Form, "lstBox_MidiPortInfo");
+                return string.Join("|", Loaded.ProfArr.Select(p => p.MidiPort)) + "|" + ((ComboBox)ProgramRun.Field(Form, "cboDefault")).SelectedIndex
+                    + "|" + Info.Items[Info.Items.Count - 1];
             });
 
-            Assert.Equal("Stand-in MIDI Out|MIDI Mapper|1", Ports);
+            Assert.Equal("Stand-in MIDI Out|MIDI Mapper|1|Optional functionality supported by the device: Supports volume control", Ports);
         }
 
         [Fact]
@@ -141,10 +144,10 @@ namespace Footswitch.Tests
             {
                 ProfileArr Arr = (ProfileArr)ProgramRun.Field(Form, "MyProfileArr");
                 Arr.Del(Arr.Active_Profil.Value);
-                return Arr.ProfArr.Count.ToString();
+                return Arr.ProfArr.Count + "/" + ((ContextMenuStrip)ProgramRun.Field(Form, "MenuProfile_forTray")).Items.Count;
             });
 
-            Assert.Equal("0", Left);
+            Assert.Equal("0/0", Left);
         }
 
         [Fact]
@@ -183,6 +186,86 @@ namespace Footswitch.Tests
             Assert.Equal("DAB/DAB", Names());
             Assert.Equal(-1, Arr.Default_Profil);
             Assert.Equal(-1, Arr.Del(3));
+
+            Arr.Default_Profil = 2;
+            Assert.Equal(-1, Arr.Del(0));
+            Assert.Equal("AB/AB", Names());
+            Assert.Equal(1, Arr.Default_Profil);
+
+            Arr.Clear();
+            Assert.Equal("/", Names());
+        }
+
+        [Fact]
+        public void AProfileIsAddedWithNoMidiPortListed()
+        {
+            string Port = ProgramRun.Run(Form =>
+            {
+                MyConst.MidiDevice.Clear();
+                ProgramRun.Call(Form, "Profilbox_btnAdd_Click", Form, EventArgs.Empty);
+                ProfileArr Arr = (ProfileArr)ProgramRun.Field(Form, "MyProfileArr");
+                return Arr.ProfArr.Count + "[" + Arr.ProfArr[1].MidiPort + "]";
+            });
+
+            Assert.Equal("2[]", Port);
+        }
+
+        [Fact]
+        public void FirstMainStaysWithItsButtonWhenTheProfileChanges()
+        {
+            string FirstMain = ProgramRun.Run(Form =>
+            {
+                ProfileArr Arr = (ProfileArr)ProgramRun.Field(Form, "MyProfileArr");
+                ProgramRun.Call(Form, "Profilbox_btnAdd_Click", Form, EventArgs.Empty);
+                Arr.ProfArr[1].ButtonArr[0].FirstMain = true;
+                Arr.Active_Profil = 0;
+                ProgramRun.Call(Form, "rdobtn_Click", ProgramRun.Field(Form, "rdobtn_03_Btn2_Up"), new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                Arr.Active_Profil = 1;
+                return string.Join("", Arr.ProfArr[1].ButtonArr.Select(b => b.FirstMain ? 1 : 0));
+            });
+
+            Assert.Equal("1000", FirstMain);
+        }
+
+        [Fact]
+        public void TheDelayBoxPutsPastedTextInRange()
+        {
+            string Delays = ProgramRun.Run(Form =>
+            {
+                // The delay bind holds a key of the key list: Mono validates the hidden key combo
+                // too at the close.
+                LayoutBind Delay = Profiles.Delay(100);
+                Delay.KeyPrs_Codeval = VirtualKeys.VK_A;
+                ProfileArr Saved = new ProfileArr();
+                LayoutArrayButton Profile = new LayoutArrayButton();
+                Profiles.Button(Profile, 0, false, "xev", Delay);
+                Saved.Add(Profile);
+                Saved.Active_Profil = 0;
+                Saved.Save();
+                ProgramRun.Call(Form, "LoadProfile");
+                TextBox Box = (TextBox)ProgramRun.Field(Form, "grpDelay_tbox");
+                LayoutBind Bind = (LayoutBind)((BindingSource)ProgramRun.Field(Form, "layoutBindBindingSource")).Current;
+                string Seen = "";
+                foreach (string Pasted in new[] { "12a", "123456789012" })
+                {
+                    Box.Text = Pasted;
+                    Seen += Box.Text + " " + Bind.Delay_val + "|";
+                }
+                return Seen;
+            });
+
+            Assert.Equal("0 100|20000 20000|", Delays);
+        }
+
+        [Fact]
+        public void AStoredVersionOfSeveralDigitsIsToldApart()
+        {
+            ModifyRegistry Reg = new ModifyRegistry();
+            Reg.SubKey = MyConst.BaseKey;
+            Reg.Write("Assembly Version", "1.0.10.0");
+            string Told = ProgramRun.Run(Form => global::Footswitch.Properties.Resources.VersionNotReestry);
+
+            Assert.Contains(Told + "\n", ProgramRun.Boxes);
         }
 
         public void Dispose()

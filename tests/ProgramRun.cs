@@ -10,16 +10,27 @@ namespace Footswitch.Tests
     /// <summary>
     /// Starts the program in an application domain of its own through its Main, so that it is the
     /// entry assembly as when a user starts it, and runs a job on its UI thread once it idles; then
-    /// closes it as the tray Exit does.
+    /// closes it as the tray Exit does. Message boxes that come up before the job are closed, and
+    /// Boxes tells what they said.
     /// </summary>
     public class ProgramRun : MarshalByRefObject
     {
+        public static string Boxes;
+        private string Said = "";
+
         public static string Run(Func<Footswitch, string> Job)
         {
             Seed();
             AppDomain Domain = AppDomain.CreateDomain("Footswitch", null, AppDomain.CurrentDomain.SetupInformation);
             ProgramRun Runner = (ProgramRun)Domain.CreateInstanceAndUnwrap(typeof(ProgramRun).Assembly.FullName, typeof(ProgramRun).FullName);
-            return Runner.Start(Job);
+            string Result = Runner.Start(Job);
+            Boxes = Runner.Told();
+            return Result;
+        }
+
+        public string Told()
+        {
+            return Said;
         }
 
         public string Start(Func<Footswitch, string> Job)
@@ -29,10 +40,17 @@ namespace Footswitch.Tests
             Started.Interval = 500;
             Started.Tick += delegate
             {
-                Started.Stop();
+                foreach (Form Form in Application.OpenForms)
+                {
+                    if (Form is Footswitch) continue;
+                    Said += Field(Form, "msgbox_text") + "\n";
+                    Form.Close();
+                    return;
+                }
                 foreach (Form Form in Application.OpenForms)
                 {
                     if (!(Form is Footswitch)) continue;
+                    Started.Stop();
                     try { Result = Job((Footswitch)Form); }
                     catch (Exception e) { Result = e.ToString(); }
                     Form.Close();

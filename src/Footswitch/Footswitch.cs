@@ -335,7 +335,7 @@ namespace Footswitch
             }
             catch (Exception)
             {
-                MessageBox.Show(Resources.Warning,Resources.NotLoadMidiPort);
+                MessageBox.Show(Resources.NotLoadMidiPort,Resources.Warning);
             }
         }
 
@@ -412,7 +412,7 @@ namespace Footswitch
                             // A new profile gets the first MIDI port found on this PC. Ports are
                             // listed starting with device -1, so this is that device when it was
                             // reported.
-                            if (MyConst.MidiDevice[0] != null) MyProfileArr.ProfArr[i].MidiPort = ((BaseLst)MyConst.MidiDevice[0]).Txt;
+                            if (MyConst.MidiDevice.Count > 0) MyProfileArr.ProfArr[i].MidiPort = ((BaseLst)MyConst.MidiDevice[0]).Txt;
                         }
 
                         // The binding source is attached only once, on the first Add. Later Adds
@@ -454,12 +454,12 @@ namespace Footswitch
                 case ("Del"):
                     {
                         cboDefault.Items.RemoveAt(i);
-                        // An empty list cannot have an active profile. The return also skips
-                        // rebuilding the tray menu, which keeps its old entries.
+                        // An empty list cannot have an active profile. The break skips the search
+                        // below, and the tray menu is rebuilt empty.
                         if (MyProfileArr.ProfArr.Count <= 0)
                         {
                             MyProfileArr.Active_Profil = null; 
-                            return;
+                            break;
                         }
 
                         #region Test
@@ -589,7 +589,7 @@ namespace Footswitch
                 // Every item carries the tick image, but it shows only when DisplayStyle is
                 // ImageAndText. That is how the active profile is marked.
                 MenuProfile_forTray.Items[Num].Image = Resources.Ok;
-                MenuProfile_forTray.Items[Num].DisplayStyle = ToolStripItemDisplayStyle.Text;
+                MenuProfile_forTray.Items[Num].DisplayStyle = i == MyProfileArr.Active_Profil ? ToolStripItemDisplayStyle.ImageAndText : ToolStripItemDisplayStyle.Text;
                 MenuProfile_forTray.Items[Num].MouseUp += MenuProfile_forTray_MouseClick;
                 MenuProfile_forTray.Items[Num].Name = ProfStr + Num;
                 MenuProfile_forTray.Items[Num].Visible = MyProfileArr.ProfArr[i].EnableProfile;
@@ -736,8 +736,9 @@ namespace Footswitch
 
         /// <summary>
         /// Keeps the delay text within 0..20000. Empty text becomes "0". Larger numbers are cut to
-        /// 20000. Example: typing 25000 gives 20000, which is then stored. The model is written
-        /// only for values above 0.
+        /// 20000. Example: typing 25000 gives 20000, which is then stored. Pasted text that is no
+        /// number becomes "0", and digits too many for one are cut to 20000 too. The model is
+        /// written only for values above 0.
         /// </summary>
         private void grpDelay_tbox_TextChanged(object sender, EventArgs e)
         {
@@ -748,6 +749,12 @@ namespace Footswitch
             if (text.Text == "")
             {
                 text.Text = Convert.ToString(Delay_tboxmin);
+                return;
+            }
+            int Delay;
+            if (!Int32.TryParse(text.Text, out Delay))
+            {
+                text.Text = Convert.ToString(Array.TrueForAll(text.Text.ToCharArray(), Char.IsDigit) ? Delay_tboxmax : Delay_tboxmin);
                 return;
             }
 
@@ -1368,9 +1375,8 @@ namespace Footswitch
                 MenuBindUp.Enabled = false;
                 MenuBindDown.Enabled = false;
 
-                // This test requires Count < 1 together with a row hit, which cannot happen, so
-                // the first row of a longer list keeps Down disabled.
-                if (Click == 0 && appStrBindingSource.Count < 1 && Click != -1)
+                // The first row of a longer list can move down only.
+                if (Click == 0 && appStrBindingSource.Count > 1 && Click != -1)
                 {
                     MenuBindUp.Enabled = false;
                     MenuBindDown.Enabled = true;
@@ -1594,7 +1600,7 @@ namespace Footswitch
 
             if (Click < 0 || ClickCol < 0) return;
             #region MouseClickLeft
-            if (Click >= 0 && ClickCol == 0)
+            if (Click >= 0 && ClickCol == 0 && e.Button == MouseButtons.Left)
             {
                 Profilbox_gridLayout.Rows[Click].Cells[ClickCol].Value = !((bool)Profilbox_gridLayout.Rows[Click].Cells[ClickCol].Value);
 
@@ -1843,7 +1849,7 @@ namespace Footswitch
         }
 
         /// <summary>
-        /// Stores "first main" for the selected pedal button of the active profile. It does nothing
+        /// Stores "first main" for the pedal button whose binds are shown. It does nothing
         /// until a button has been clicked at least once, because NumberRdoBtn is null until then.
         /// </summary>
         private void App_chkBox_CheckedChanged(object sender, EventArgs e)
@@ -1853,7 +1859,7 @@ namespace Footswitch
             if (NumberRdoBtn == null) return;
             if (MyProfileArr.Active_Profil == null) return;
 
-            MyProfileArr.ProfArr[MyProfileArr.Active_Profil.Value].ButtonArr[NumberRdoBtn.Value].FirstMain = CB.Checked;
+            ((LayoutButton)layoutButtonBindingSource.Current).FirstMain = CB.Checked;
         }
 
       
@@ -2516,6 +2522,7 @@ namespace Footswitch
                 Process process = new Process();
                 process.StartInfo = startInfo;
                 process.Start();
+                process.Dispose();
             }
             catch (Exception)
             {

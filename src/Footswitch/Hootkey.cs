@@ -56,10 +56,11 @@ namespace Footswitch
                 if(!RegisterHotKey(f.Handle, keyId, tmp_key, (int)tmp_key2))
                     throw new Exception("Немогу зарегистрировать гор.клавишу, возможна связка уже есть. Error: " + Marshal.GetLastWin32Error().ToString());
             }
-            catch (Exception)
+            catch (Exception e)
             {
-                // Any failure ends here, so no error reaches the caller.
+                // Any failure ends here and is shown to the user.
                 Hootkey.UnregisterHotKey(f.Handle, keyId);
+                MessageBox.Show(e.Message);
             }
         }
         [DllImport("kernel32.dll", CharSet = CharSet.Auto, SetLastError = true)]

@@ -3541,8 +3541,8 @@ namespace Footswitch
 
 
         /// <summary>
-        /// The whole value is matched, so only 1 to 4 produce text. Any other value, including
-        /// several flags combined, returns an empty string.
+        /// The whole value is matched, so only the single flags 1, 2, 4 and 8 produce text. Any
+        /// other value, including several flags combined, returns an empty string.
         /// </summary>
         public static String Get_Support_device(UInt32 dwSupport)
 
@@ -3556,13 +3556,13 @@ namespace Footswitch
 
                 {
 
-                case 1 : _Legend = "Supports patch caching" ; break ;
+                case 4 : _Legend = "Supports patch caching" ; break ;
 
                 case 2 : _Legend = "Supports separate left and right volume control" ; break;
 
-                case 3 : _Legend = "Provides direct support for the midiStreamOut function" ; break;
+                case 8 : _Legend = "Provides direct support for the midiStreamOut function" ; break;
 
-                case 4 : _Legend = "Supports volume control" ; break;
+                case 1 : _Legend = "Supports volume control" ; break;
 
                 } ;
 
@@ -4042,9 +4042,8 @@ namespace Footswitch
 
             res = MidiOutShortMsg.ShortMsg(midiMsg);
 
-            // Returns the send error as it stands. The close step below runs only when the send
-            // returned 0.
-            if ( res is not 0 ) return res ;
+            // A send error is returned as it stands, once the device is reset and closed.
+            if ( res is not 0 ) { MidiOutClose.Close(); return res ; }
 
 
 

@@ -106,16 +106,19 @@ namespace Lay_out
 
         /// <summary>
         /// Returns -1 for an index out of range, otherwise i-1. That is also -1 when the first
-        /// profile is deleted.
+        /// profile is deleted. A default after i moves up one, so it still names the same profile;
+        /// it is read before ModifyEvent, as a handler's combo may move it meanwhile.
         /// </summary>
         public int Del(int i)
         {
             if ((i < 0)||(i > ProfArr.Count-1)) return -1;
 
+            int Default = this.Default_Profil;
             ProfArr.RemoveAt(i);
             OnModifyProfileArr("Del", i);
 
-            if (this.Default_Profil == i) this.Default_Profil = -1;
+            if (Default == i) this.Default_Profil = -1;
+            else if (Default > i) this.Default_Profil = Default - 1;
 
             return i - 1;
         }
@@ -178,13 +181,15 @@ namespace Lay_out
         }
 
         /// <summary>
-        /// Assigns the backing fields, so DefProfEvent and AutoSwitchEvent are not raised.
+        /// Assigns the backing fields, so DefProfEvent and AutoSwitchEvent are not raised. The names
+        /// go one "Del" at index 0 at a time, as in Load.
         /// </summary>
         public void Clear()
         {
             _Default_Profil = -1;
             _AutoSwitch = false;
             ProfArr.Clear();
+            while (_DefProfile.Count > 0) OnModifyProfileArr("Del", 0);
         }
 
 

@@ -53,8 +53,8 @@ namespace Lay_out
         public static bool RegistryEmpty()
         {
             // Registry.GetValue returns null only when the key itself is missing, so true means
-            // BaseKey exists.
-            if (((bool?)Microsoft.Win32.Registry.GetValue(myRegistry.BaseRegistryKey.Name + "\\" + myRegistry.SubKey,"",false)) == null)
+            // BaseKey exists, whatever its default value holds.
+            if (Microsoft.Win32.Registry.GetValue(myRegistry.BaseRegistryKey.Name + "\\" + myRegistry.SubKey,"",false) == null)
                 return false;
             return true;
         }
@@ -65,8 +65,15 @@ namespace Lay_out
         public static bool EquivVersionLoadRegistry()
         {
             string strTmp = myRegistry.ReadString("Assembly Version");
-            major_curr = Convert.ToByte(strTmp.Substring(0, 1)); minor_curr = Convert.ToByte(strTmp.Substring(2, 1));
-            build_curr = Convert.ToByte(strTmp.Substring(4, 1)); revision_curr = Convert.ToByte(strTmp.Substring(6, 1));
+            try
+            {
+                major_curr = Convert.ToByte(strTmp.Substring(0, 1)); minor_curr = Convert.ToByte(strTmp.Substring(2, 1));
+                build_curr = Convert.ToByte(strTmp.Substring(4, 1)); revision_curr = Convert.ToByte(strTmp.Substring(6, 1));
+            }
+            catch (Exception)
+            {
+                major_curr = 0; minor_curr = 0; build_curr = 0; revision_curr = 0;
+            }
 
             // The whole string is compared, so a difference in any part rejects the load and shows
             // a warning.
