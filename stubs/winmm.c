@@ -25,8 +25,8 @@ typedef struct {                   /* MIDIOUTCAPSA, 52 bytes */
     uint32_t dwSupport;
 } MIDIOUTCAPS;
 
-/* The synthesizer supports volume control (MIDICAPS_VOLUME, 1). */
 static const MIDIOUTCAPS mapper_caps = { 1, 1, 0x0100, "MIDI Mapper",       5, 0,  0,  0xFFFF, 0 };
+/* The synthesizer supports volume control (MIDICAPS_VOLUME, 1). */
 static const MIDIOUTCAPS synth_caps  = { 1, 27, 0x0100, "Stand-in MIDI Out", 7, 32, 32, 0xFFFF, 1 };
 
 static const MIDIOUTCAPS *caps_of(int id)
